@@ -6,7 +6,8 @@ using MinoTia.EVS.CTSMAPI;
 using MinoTia.EVS.CTSEdit;
 
 /// <summary>
-/// WCF client for map editing. DeleteMap is the only method that reaches the service.
+/// WCF client for map editing. DeleteMap and its Begin/End pair are the only methods that reach
+/// the service.
 /// </summary>
 public class CTSEditMappingProxy : ClientBase<ICTSMapping>, ICTSMapping{
 	#region Map
@@ -34,6 +35,16 @@ public class CTSEditMappingProxy : ClientBase<ICTSMapping>, ICTSMapping{
 	public void DeleteMapEntry(ListOfmapEntryKey entryKey)
 	{
 		throw new Exception("The method or operation is not implemented.");
+	}
+
+	public IAsyncResult BeginDeleteMap(string mapName, bool cascade, AsyncCallback callback, object state)
+	{
+		return Channel.BeginDeleteMap(mapName, cascade, callback, state);
+	}
+
+	public void EndDeleteMap(IAsyncResult result)
+	{
+		Channel.EndDeleteMap(result);
 	}
 
 	/// <summary>

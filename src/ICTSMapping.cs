@@ -5,12 +5,14 @@ using MinoTia.EVS.CTSVAPI;
 [ServiceContract(Namespace="urn://MinoTia.org/CTSMappingEdit")]
 public interface ICTSMapping {
     /// <summary>
-    /// Explicit Action names the operation; without AsyncPattern this Begin method is exposed as
-    /// its own operation rather than paired with EndDeleteMap.
+    /// Explicit Action names the operation; with AsyncPattern this Begin method is paired with
+    /// EndDeleteMap, and shares its Action with the synchronous DeleteMap.
     /// </summary>
-    [OperationContract(Action="urn://MinoTia.org/CTSMappingEdit/DeleteMap")]
+    [OperationContract(AsyncPattern=true, Action="urn://MinoTia.org/CTSMappingEdit/DeleteMap")]
     IAsyncResult BeginDeleteMap(string mapName, bool cascade, AsyncCallback callback, object state);
     void EndDeleteMap(IAsyncResult result);
+    [OperationContract(Action="urn://MinoTia.org/CTSMappingEdit/DeleteMap")]
+    void DeleteMap(string mapName, bool cascade);
     [OperationContract]
     void InsertMap(MapInfo map);
     [OperationContract]

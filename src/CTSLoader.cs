@@ -1,0 +1,2 @@
+namespace MinoTia.EVS.CTSLoader {
+}
