@@ -34,9 +34,8 @@ public class ImportExportTests {
 		return log.Tables["LogMessages"].Rows.Cast<DataRow>().Select(row => (string)row["Message"]).ToArray();
 	}
 
-	static string Export(Func<CTSExportProxy, IAsyncResult> begin, Func<CTSExportProxy, IAsyncResult, byte[]> end) {
-		var proxy = new CTSExportProxy();
-		return Encoding.UTF8.GetString(end(proxy, begin(proxy)));
+	static string Text(byte[] export) {
+		return Encoding.UTF8.GetString(export);
 	}
 
 	[Fact]
@@ -44,16 +43,18 @@ public class ImportExportTests {
 		var proxy = new CTSImportProxy.CTSImportProxy();
 		Assert.True(proxy.ImportCSfromXSL(Rows("CS-A\ta1\tAlpha", "CS-B\tb1\tBeta", "CS-A\ta2\tAleph", "CS-C\tc1\tGamma"), new List<string> { "CS-A", "CS-B" }));
 		Assert.False(proxy.ImportCSfromXSL(new byte[0], new List<string> { "CS-A" }));
-		Assert.Equal("CS-A\ta1\tAlpha\nCS-A\ta2\tAleph", Export(p => p.BeginExportCStoExcel("CS-A", null, null), (p, r) => p.EndExportCStoExcel(r)));
-		Assert.Throws<FaultException>(() => Export(p => p.BeginExportCStoExcel("CS-C", null, null), (p, r) => p.EndExportCStoExcel(r)));
+		var export = new CTSExportProxy();
+		Assert.Equal("CS-A\ta1\tAlpha\nCS-A\ta2\tAleph", Text(export.EndExportCStoExcel(export.BeginExportCStoExcel("CS-A", null, null))));
+		Assert.Throws<FaultException>(() => export.EndExportCStoExcel(export.BeginExportCStoExcel("CS-C", null, null)));
 	}
 
 	[Fact]
 	public void ImportsValueSetsByNameAndExportsOneBack() {
 		var proxy = new CTSImportProxy.CTSImportProxy();
+		var export = new CTSExportProxy();
 		Assert.True(proxy.ImportVSfromXSL(Rows("VS-A\tx", "VS-B\ty", "VS-B\tz"), new List<string> { "VS-B" }));
-		Assert.Equal("VS-B\ty\nVS-B\tz", Export(p => p.BeginExportVStoExcel("VS-B", null, null), (p, r) => p.EndExportVStoExcel(r)));
-		Assert.Throws<FaultException>(() => Export(p => p.BeginExportVStoExcel("VS-A", null, null), (p, r) => p.EndExportVStoExcel(r)));
+		Assert.Equal("VS-B\ty\nVS-B\tz", Text(export.EndExportVStoExcel(export.BeginExportVStoExcel("VS-B", null, null))));
+		Assert.Throws<FaultException>(() => export.EndExportVStoExcel(export.BeginExportVStoExcel("VS-A", null, null)));
 	}
 
 	[Fact]
@@ -90,7 +91,8 @@ public class ImportExportTests {
 	[Fact]
 	public void ExportsACodeMap() {
 		new CTSImportProxy.CTSImportProxy().ImportCodeMappingSimple(new MemoryStream(Rows("M-X\tCS1\t1\tCS2\tx\texact", "M-X\tCS1\t2\tCS2\ty\tbroad")));
-		Assert.Equal("M-X\tCS1\t1\tCS2\tx\texact\nM-X\tCS1\t2\tCS2\ty\tbroad", Export(p => p.BeginExportCMtoExcel("M-X", null, null), (p, r) => p.EndExportCMtoExcel(r)));
+		var export = new CTSExportProxy();
+		Assert.Equal("M-X\tCS1\t1\tCS2\tx\texact\nM-X\tCS1\t2\tCS2\ty\tbroad", Text(export.EndExportCMtoExcel(export.BeginExportCMtoExcel("M-X", null, null))));
 	}
 }
 

@@ -111,9 +111,10 @@ namespace CTSService {
 		}
 
 		public void DeleteMap(string mapName, bool cascade) {
-			if (!cascade && Find(maps, mapName).Count > 0)
+			var entries = Find(maps, mapName);
+			if (!cascade && entries.Count > 0)
 				throw new FaultException("Map " + mapName + " still has entries");
-			Remove(maps, new List<string> { mapName });
+			maps.Remove(mapName);
 		}
 
 		public string getServiceName() {
